@@ -28,7 +28,7 @@ namespace App.Flags {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Ape_To_Mp3.Properties.Resources", typeof(FlagResources).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("App.Flags.FlagResources", typeof(FlagResources).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;
